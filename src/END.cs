@@ -25,7 +25,7 @@ namespace R.I.P
         @"           :   : :     :        :"
     };
 
-        public static void WypiszLANLAREX()
+        public static void PrintLogo()
         {
             foreach (string linijka in LOGO)
                 Console.WriteLine(linijka);
@@ -43,7 +43,7 @@ namespace R.I.P
             Console.WriteLine();
             Console.WriteLine();
             Console.WriteLine();
-            WypiszLANLAREX();
+            PrintLogo();
             Console.WriteLine();
             Console.WriteLine();
             System.Threading.Thread.Sleep(6000);
@@ -66,7 +66,7 @@ namespace R.I.P
             Console.WriteLine();
             Console.WriteLine();
             Console.WriteLine();
-            WypiszLANLAREX();
+            PrintLogo();
             Console.WriteLine();
             Console.WriteLine();
             System.Threading.Thread.Sleep(5000);
